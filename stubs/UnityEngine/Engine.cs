@@ -17,11 +17,11 @@ namespace UnityEngine
         /// <summary>
         /// Seconds of game time; it moves only in Wait.
         /// </summary>
-        public static float time;
+        internal static float time;
         public static bool running = true;
         public static string scene;
         public static readonly List<(string name, Action build)> scenes = new List<(string name, Action build)>();
-        public static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
+        internal static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 
         /// <summary>
         /// The current scene's objects, in the order they were made.

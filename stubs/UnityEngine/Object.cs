@@ -84,9 +84,10 @@ namespace UnityEngine
         public static GameObject Find(string name)
         {
             var path = name.Split('/');
-            foreach (var root in Engine.objects.Where(gameObject => gameObject.transform.parent == null))
+            foreach (var root in Engine.objects.Where(gameObject => gameObject.transform.parent == null
+                && gameObject.name == path[0]))
             {
-                var found = root.name == path[0] ? root.transform : null;
+                var found = root.transform;
                 foreach (var step in path.Skip(1))
                 {
                     found = found?.children.FirstOrDefault(child => child.gameObject.name == step);
