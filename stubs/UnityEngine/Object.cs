@@ -115,7 +115,7 @@ namespace UnityEngine
 
     public class Transform
     {
-        public GameObject gameObject { get; internal set; }
+        internal GameObject gameObject;
         public Vector2 position;
         internal readonly List<Transform> children = new List<Transform>();
         Transform parentTransform;
