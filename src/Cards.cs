@@ -49,19 +49,21 @@ public class Cards : MonoBehaviour
     /// </summary>
     public void GetChangeStateZeroMessage()
     {
-        cardState = 0;
+        if (cardState == 1)
+            cardState = 0;
         Invoke("ChangeImage",1);
 
     }
     /// <summary>
-    /// Every card receives this broadcast, but only the card with the matching ID is destroyed, 1 s
-    /// later.
+    /// Every card receives this broadcast, but only the card with the matching ID leaves play at
+    /// once (state 2) and is destroyed 1 s later.
     /// </summary>
     public void GetDestoryMessage(int info)
     {
         ChangeImage();
         if (cardID == info)
         {
+            cardState = 2;
             Object.Destroy(gameObject, 1);
         }
     }

@@ -126,7 +126,7 @@ public class Level : MonoBehaviour
         else
         {
             ClickResult.Add(0);
-            // Every card gets this message, which flips all remaining face-up cards back down.
+            // Every card gets this message, which flips the face-up cards not yet matched back down.
             BroadcastMessage("GetChangeStateZeroMessage" , SendMessageOptions.DontRequireReceiver);
             cardID1 = -1;
             cardID2 = -1;

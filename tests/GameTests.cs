@@ -125,11 +125,17 @@ public class GameTests
         Run("wait 0.5");
         Assert.Null(Sprite(first));
         Assert.Null(Sprite(other));
-        Run(Click(first), Click(same), "wait 0.5");
+        var another = Board().First(card => card.cardType != first.cardType && card.cardType != other.cardType);
+        Run(Click(first), Click(same), Click(other), Click(another), Click(first), Click(same), "wait 0.5");
         Assert.Equal(8, Board().Length);
         Run("wait 0.5");
         Assert.Equal(6, Board().Length);
         Assert.DoesNotContain(first, Board());
+        foreach (var pair in Board().GroupBy(card => card.cardType).Skip(1))
+        {
+            Run(pair.Select(Click).ToArray());
+        }
+        Assert.DoesNotContain("NextLevel", Run("wait 1"));
     }
 
     [Fact]
