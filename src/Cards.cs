@@ -27,12 +27,12 @@ public class Cards : MonoBehaviour
     /// The clip path comes from the card type. For example, type 5 loads "Music/Music (5)".
     /// </summary>
     public void OnMouseDown() {
-        string sss = "Music/Music";
-        sss += " (";
-        sss += cardType.ToString();
-        sss += ")";
+        string clipPath = "Music/Music";
+        clipPath += " (";
+        clipPath += cardType.ToString();
+        clipPath += ")";
         Debug.Log("Click:ID=" + cardID);
-        GetComponent<AudioSource>().clip = Resources.Load<AudioClip>(sss);
+        GetComponent<AudioSource>().clip = Resources.Load<AudioClip>(clipPath);
         // The sound plays on every click, even on a face-up card.
         GetComponent<AudioSource>().Play();
         // Only a face-down card reports to the level, so one card cannot fill both pick slots.

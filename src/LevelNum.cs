@@ -23,10 +23,10 @@ public class LevelNum : MonoBehaviour
     /// </summary>
     public void LevelNumCreate(int LevelN) {
         this.levelNum = LevelN;
-        string sss = "Image/number_";
-        sss += (LevelN-1).ToString();
+        string spritePath = "Image/number_";
+        spritePath += (LevelN-1).ToString();
         this.LevelName += levelNum.ToString();
-        GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>(sss);
+        GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>(spritePath);
     }
     public void OnMouseDown() {
         // levelState is only ever 1 in this class, so every button loads its level.
