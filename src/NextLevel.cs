@@ -24,10 +24,9 @@ public class NextLevel : MonoBehaviour
     /// </summary>
     public void GetLevelNum(int info)
     {
-        string kl = "Level";
-        int lv = info+1;
-        kl += lv.ToString();
+        string sceneName = "Level";
+        sceneName += (info+1).ToString();
 
-        this.levelName = kl;
+        this.levelName = sceneName;
     }
 }

@@ -25,9 +25,9 @@ public class ReStart : MonoBehaviour
     /// </summary>
     public void GetLevelNum(int info)
     {
-        string kl = "Level";
-        kl += info.ToString();
+        string sceneName = "Level";
+        sceneName += info.ToString();
 
-        this.levelName = kl;
+        this.levelName = sceneName;
     }
 }
