@@ -147,24 +147,24 @@ public class Level : MonoBehaviour
         newPlace.y = 0f;
         GameObject gameObject =Instantiate(Pre_meanus, 
             newPlace, Quaternion.identity, this.transform);
-        ChoseMeanus botton = gameObject.GetComponent<ChoseMeanus>();
+        ChoseMeanus meanus = gameObject.GetComponent<ChoseMeanus>();
         if(LevelNum != 6)
-            botton.CreateMeanus(2, LevelNum);
+            meanus.CreateMeanus(2, LevelNum);
         else
-            botton.CreateMeanus(3, LevelNum);
+            meanus.CreateMeanus(3, LevelNum);
         }
     void InitTimer()
     {
-        GameObject gameObject;
-        gameObject = Resources.Load<GameObject>("Timer");
-        Vector2 apawn;
-        apawn.x = 0;
-        apawn.y = 0;
-        TimeMeter tem = Instantiate(gameObject,
-        apawn, Quaternion.identity, this.transform).GetComponent<TimeMeter>();
+        GameObject Pre_Timer;
+        Pre_Timer = Resources.Load<GameObject>("Timer");
+        Vector2 newPlace;
+        newPlace.x = 0;
+        newPlace.y = 0;
+        TimeMeter timeMeter = Instantiate(Pre_Timer,
+        newPlace, Quaternion.identity, this.transform).GetComponent<TimeMeter>();
         // The time limit grows with the cube of the level number. For example, level 3 gives 20 +
         // 27 = 47 seconds.
-        tem.Init(20+LevelNum*LevelNum*LevelNum);
+        timeMeter.Init(20+LevelNum*LevelNum*LevelNum);
     }
 
     /// <summary>
@@ -183,8 +183,8 @@ public class Level : MonoBehaviour
         newPlace.y = 0f;
         GameObject gameObject = Instantiate(Pre_meanus,
             newPlace, Quaternion.identity, this.transform);
-        ChoseMeanus botton = gameObject.GetComponent<ChoseMeanus>();
-        botton.CreateMeanus(3 ,LevelNum);
+        ChoseMeanus meanus = gameObject.GetComponent<ChoseMeanus>();
+        meanus.CreateMeanus(3 ,LevelNum);
     }
         void PauseOptions()
     {
@@ -195,8 +195,8 @@ public class Level : MonoBehaviour
         newPlace.y = 0f;
         GameObject gameObject = Instantiate(Pre_meanus,
             newPlace, Quaternion.identity, this.transform);
-        ChoseMeanus botton = gameObject.GetComponent<ChoseMeanus>();
-        botton.CreateMeanus(1 , 0);
+        ChoseMeanus meanus = gameObject.GetComponent<ChoseMeanus>();
+        meanus.CreateMeanus(1 , 0);
     }
     void GetTime(float time) {
         this.time = time;
