@@ -12,8 +12,8 @@ public class Level3 : Level
         double[] yNum = new double[cardNum];
         for (int a = 0; a < cardNum; a++)
         {
-            xNum[a] = (float)(-4.5 + 3 * (a % 4));
-            yNum[a] = (float)(-5 + 2.5 * (a / 4));
+            xNum[a] = -4.5 + 3 * (a % 4);
+            yNum[a] = -5 + 2.5 * (a / 4);
         }
         int[] cardTypeArr = { 1, 1, 2, 2,   3, 3, 4, 4 ,
             5, 5,   6, 6, 7, 7, 8, 8};

@@ -13,8 +13,8 @@ public class Level4 : Level
 
         for (int a = 0; a < cardNum; a++)
         {
-            xNum[a] = (float)(-6 + 3 * (a % 5));
-            yNum[a] = (float)(-5 + 2.5 * (a / 5));
+            xNum[a] = -6 + 3 * (a % 5);
+            yNum[a] = -5 + 2.5 * (a / 5);
         }
         int[] cardTypeArr = { 1, 1, 2, 2,   3, 3, 4, 4, 5, 5,
             6, 6, 7, 7, 8, 8,   9, 9, 10, 10 };

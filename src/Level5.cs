@@ -12,8 +12,8 @@ public class Level5 : Level
         double[] yNum = new double[cardNum];
         for (int a = 0; a < cardNum; a++)
         {
-            xNum[a] = (float)(-7 + 3 * (a % 6));
-            yNum[a] = (float)(-5 + 2.5 * (a / 6));
+            xNum[a] = -7 + 3 * (a % 6);
+            yNum[a] = -5 + 2.5 * (a / 6);
         }
         int[] cardTypeArr = { 1, 1, 2, 2, 3, 3, 4, 4, 5, 5, 6, 6,
             7, 7, 8, 8, 9, 9, 10, 10, 11, 11, 12, 12 };

@@ -12,8 +12,8 @@ public class Level6 : Level
         double[] yNum = new double[cardNum];
         for (int a = 0; a < cardNum; a++)
         {
-            xNum[a] = (float)(-9 + 3 * (a % 7));
-            yNum[a] = (float)(-5 + 2.5 * (a / 7));
+            xNum[a] = -9 + 3 * (a % 7);
+            yNum[a] = -5 + 2.5 * (a / 7);
         }
         int[] cardTypeArr = { 1, 1, 2, 2, 3, 3, 
             4, 4, 5, 5, 6, 6, 7, 7, 8, 8,
