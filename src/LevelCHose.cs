@@ -16,7 +16,7 @@ public class LevelCHose : MonoBehaviour
     public void OnMouseDown()
     {
         // Loads the scene at build index 1, the same scene the start button loads.
-        SceneManager.LoadScene(1); ;
+        SceneManager.LoadScene(1);
 
     }
 }
